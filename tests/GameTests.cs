@@ -1,0 +1,39 @@
+using System;
+using System.IO;
+using System.Linq;
+using Xunit;
+
+// Drives the start's scene with its commands.
+public class GameTests
+{
+    static string Run(string commands)
+    {
+        var output = new StringWriter();
+        Console.SetOut(output);
+        foreach (var line in commands.Split('\n'))
+        {
+            Program.Run(line);
+        }
+        return output.ToString();
+    }
+
+    [Fact]
+    public void FifthTapOnTheBallPlaysQueik()
+    {
+        Program.Load();
+        string output = Run(string.Concat(Enumerable.Repeat("touch Began 0 0\ntouch Ended 0 0\n", 5)) + "touch Began 30 30\ntouch Ended 30 30");
+        Assert.Equal(string.Concat(Enumerable.Repeat("Soccer Ball clicked\nsound testsound\n", 4)) + "Soccer Ball clicked\nsound queik\n", output);
+    }
+
+    [Fact]
+    public void PlayGamesSignInScoreAndSignOut()
+    {
+        Program.Load();
+        Environment.SetEnvironmentVariable("PLAY_GAMES_USER", "Anna");
+        string output = Run("click LogIn\nclick OnAddScoreToLeaderBorad\nclick achiev\nclick OnShowLeaderBoard\nclick OnAddScoreToLeaderBorad\nclick OnShowLeaderBoard\nclick OnLogOut\nclick OnAddScoreToLeaderBorad");
+        Assert.Equal("Update Score Fail\nAchievements of Anna\nLeaderboard LEADERBOARD_BEST_PLAYER_ID\nUpdate Score Success\nLeaderboard LEADERBOARD_BEST_PLAYER_ID\nAnna 100\n", output);
+        Environment.SetEnvironmentVariable("PLAY_GAMES_USER", null);
+        Program.Load();
+        Assert.Contains("Player (0, 0, 0) Anna", Run("click LogIn\nshow"));
+    }
+}
