@@ -36,5 +36,34 @@ public class swipe : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
+        transform.position = transform.position + new Vector3(horizL * Time.deltaTime, 0, 0);
+        float dir = Input.GetKeyDown(MoveL) ? -1 : Input.GetKeyDown(MoveR) ? 1 : 0;
+        if (Input.touchCount > 0)
+        {
+            Touch finger = Input.GetTouch(0);
+            if (finger.phase == TouchPhase.Began)
+            {
+                isSwipe = true;
+                fingerStartPos = finger.position;
+                fingerStartTime = Time.time;
+            }
+            if (finger.phase == TouchPhase.Ended && isSwipe)
+            {
+                isSwipe = false;
+                float swipeDist = finger.position.x - fingerStartPos.x;
+                if (Time.time - fingerStartTime <= maxSwipeTime && (swipeDist > minSwipeDist || swipeDist < -minSwipeDist))
+                {
+                    dir = swipeDist < 0 ? -1 : 1;
+                }
+            }
+        }
+        // 20 a second for the 0.15 s of the slide: lanes are 3 apart.
+        if (dir != 0 && locked == "n" && lane + dir >= 1 && lane + dir <= 3)
+        {
+            lane = lane + dir;
+            horizL = dir * 20;
+            locked = "y";
+            StartCoroutine(Stopslide());
+        }
     }
 }

@@ -36,4 +36,12 @@ public class GameTests
         Program.Load();
         Assert.Contains("Player (0, 0, 0) Anna", Run("click LogIn\nshow"));
     }
+
+    [Fact]
+    public void LaneControlByKeysAndSwipes()
+    {
+        Program.Load();
+        Assert.Contains("Soccer (3, 0, 0)", Run("key RightArrow\nkey LeftArrow\nwait 0.5\nkey RightArrow\nwait 0.5\nshow"));
+        Assert.Contains("Soccer (0, 0, 0)", Run("touch Began 500 500\ntouch Ended 400 500\nwait 0.5\ntouch Began 500 500\ntouch Ended 490 500\nwait 0.5\ntouch Began 500 500\nwait 1\ntouch Ended 300 500\nwait 0.5\nshow"));
+    }
 }
