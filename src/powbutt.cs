@@ -10,8 +10,9 @@ public class powbutt : MonoBehaviour {
     /// </summary>
     public void getit()
     {
-        
-
+        qieck.Play();
+        NewBehaviourScript.anleitung = true;
+        SceneManager.LoadScene(SceneManager.GetActiveScene().name);
     }
 	void Start () {
 	

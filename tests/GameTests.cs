@@ -38,6 +38,20 @@ public class GameTests
     }
 
     [Fact]
+    public void GetItStartsSpawningAndSantaFollows()
+    {
+        NewBehaviourScript.anleitung = false;
+        Program.Load();
+        string before = Run("key RightArrow\nwait 1.5\nshow");
+        Assert.DoesNotContain("Clone", before);
+        Assert.Contains("Santa (0, 0, -3)", before);
+        string after = Run("click getit\nwait 2\nkey RightArrow\nwait 0.5\nshow");
+        Assert.Contains("sound qieck", after);
+        Assert.Contains("Santa (3, 0, -3)", after);
+        Assert.Matches(@"qieck \(0, 0, 0\) (\nenemy[123]\(Clone\) \((-3|0|3), 0, 30\) ){3,}\n$", after);
+    }
+
+    [Fact]
     public void LaneControlByKeysAndSwipes()
     {
         Program.Load();
