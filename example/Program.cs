@@ -20,7 +20,7 @@ public partial class Program
     }
 
     static GameObject At(string name, float x, float z) =>
-        new GameObject(name) { transform = new() { position = new Vector3(x, 0, z) } };
+        new GameObject(name) { tag = name, transform = new() { position = new Vector3(x, 0, z) } };
 
     static AudioSource Sound(string name) => new GameObject(name).AddComponent<AudioSource>();
 

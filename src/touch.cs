@@ -44,7 +44,7 @@ public class touch : MonoBehaviour
                         testsound.Play();
                         }
                     }
-                    if(hit.collider.CompareTag("Soccer"))
+                    else if(hit.collider.CompareTag("Soccer"))
                     {
                         tipper = tipper + 1;
                         if(tipper == 5)
