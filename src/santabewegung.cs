@@ -1,12 +1,12 @@
 using UnityEngine;
 
 public class santabewegung : MonoBehaviour {
-    private Vector3 offset2;
+    private Vector3 offset;
     public GameObject kugel;
     // Use this for initialization
     void Start () {
         // The offset is taken once, so the object keeps its starting position relative to kugel.
-        offset2 = transform.position - kugel.transform.position;
+        offset = transform.position - kugel.transform.position;
     }
 	
 	// Update is called once per frame
@@ -14,7 +14,7 @@ public class santabewegung : MonoBehaviour {
         // While anleitung is false the object stays put, and the offset is kept.
         if (NewBehaviourScript.anleitung == true)
         {
-            transform.position = kugel.transform.position + offset2;
+            transform.position = kugel.transform.position + offset;
         }
 	}
 }
